@@ -56,6 +56,8 @@ public class UI_Map_MapCtrl : MonoBehaviour
 	
 	public void Show()
 	{
+		// Hide deactivated the whole panel; the parts below then hide what they don't need.
+		gameObject.SetActiveRecursively(true);
 		// The mini-map controller must switch to the full-screen state before its render texture
 		// is taken for this panel.
 		MiniMapCtrl.Instance.Show(MiniMapState.FullScreenMap);
