@@ -143,14 +143,7 @@ public class BoxLoader
     /// </summary>
     public static bool IsBoxDropOwend(BoxType boxType, BoxDropLevel dropLevel)
     {
-        foreach (BoxDropOriData drop in drops)
-        {
-            if (drop.boxType == boxType && drop.dropLevel == dropLevel && !IsOwned(drop))
-            {
-                return false;
-            }
-        }
-        return true;
+        return GetDropsLeft(boxType, dropLevel).Count == 0;
     }
 
     /// <summary>
@@ -158,14 +151,7 @@ public class BoxLoader
     /// </summary>
     public static void GetBoxDropItem(BoxType boxType, BoxDropLevel dropLevel, ref BoxDropType dropType, ref int dropID, ref int dropNum)
     {
-        List<BoxDropOriData> candidates = new List<BoxDropOriData>();
-        foreach (BoxDropOriData drop in drops)
-        {
-            if (drop.boxType == boxType && drop.dropLevel == dropLevel && !IsOwned(drop))
-            {
-                candidates.Add(drop);
-            }
-        }
+        List<BoxDropOriData> candidates = GetDropsLeft(boxType, dropLevel);
         if (candidates.Count == 0)
         {
             return;
@@ -174,6 +160,22 @@ public class BoxLoader
         dropType = chosen.dropType;
         dropID = chosen.itemID;
         dropNum = chosen.num;
+    }
+
+    /// <summary>
+    /// The drops of that tier of that box type that the player can still get.
+    /// </summary>
+    private static List<BoxDropOriData> GetDropsLeft(BoxType boxType, BoxDropLevel dropLevel)
+    {
+        List<BoxDropOriData> dropsLeft = new List<BoxDropOriData>();
+        foreach (BoxDropOriData drop in drops)
+        {
+            if (drop.boxType == boxType && drop.dropLevel == dropLevel && !IsOwned(drop))
+            {
+                dropsLeft.Add(drop);
+            }
+        }
+        return dropsLeft;
     }
 
     private static bool IsOwned(BoxDropOriData drop)
