@@ -662,34 +662,34 @@ public static string[]SpecialMissionMainDescibe2  = new string [17]{
 
             case 12:
             if(index==0)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==1)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==2)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==3)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==4)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==5)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
             else if(index==6)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]怪物[-]";
 
             break;
 
 
             case 13:
             if(index==0)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
             else if(index==1)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
             else if(index==2)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
             else if(index==3)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
             else if(index==4)
-            return "在3分钟之内杀死所有 [E71E1D]僵尸[-]";
+            return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
             else if(index==5)
             return "在3分钟之内杀死所有 [E71E1D]敌人[-]";
 
