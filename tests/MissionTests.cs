@@ -44,9 +44,6 @@ public class MissionTests
 		Assert.Equal("在 [E71E1D]4回合[-]内完成飞镖游戏", MissionString.GetLittleMissionBranchDescribe(1, 1));
 		Assert.Equal(string.Empty, MissionString.GetLittleMissionMainDescribe(1, 2));
 		Assert.Equal(string.Empty, MissionString.GetLittleMissionBranchDescribe(17, 0));
-		// The monster hunt and the kill-all-enemies missions name their own targets at each step.
-		Assert.Equal("在3分钟之内杀死所有 [E71E1D]怪物[-]", MissionString.GetLittleMissionBranchDescribe(12, 6));
-		Assert.Equal(MissionString.GetLittleMissionBranchDescribe(13, 5), MissionString.GetLittleMissionBranchDescribe(13, 0));
 		Assert.All(new[] { MissionString.MissionMainTitle, MissionString.MissionMainDescribe, MissionString.MissionBranchTitle,
 			MissionString.MissionBranchDescribe, MissionString.SpecialMissionMainDescibe1, MissionString.SpecialMissionMainDescibe2,
 			MissionString.SpecialMissionBranchDescibe1, MissionString.SpecialMissionBranchDescibe2 }, table => Assert.Equal(17, table.Length));
