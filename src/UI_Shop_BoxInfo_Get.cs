@@ -155,7 +155,7 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour {
         if (!hasLaterReward)
         {
             float veryRareRatio = 0.05f;
-            float rateRatio = 0.15f;
+            float rareRatio = 0.15f;
             float uncommonRatio = 0.25f;
             float commonRatio = 0.55f;
 
@@ -168,13 +168,13 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour {
                 veryRareRatio = 0f;
                 if (hasRare)
                 {
-                    rateRatio = 0f;
+                    rareRatio = 0f;
                     uncommonRatio = 0.35f;
                     commonRatio = 0.65f;
                 }
                 else
                 {
-                    rateRatio = 0.15f;
+                    rareRatio = 0.15f;
                     uncommonRatio = 0.3f;
                     commonRatio = 0.55f;
                 }
@@ -184,13 +184,13 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour {
                 veryRareRatio = 0.04f;
                 if (hasRare)
                 {
-                    rateRatio = 0f;
+                    rareRatio = 0f;
                     uncommonRatio = 0.3f;
                     commonRatio = 0.66f;
                 }
                 else
                 {
-                    rateRatio = 0.15f;
+                    rareRatio = 0.15f;
                     uncommonRatio = 0.25f;
                     commonRatio = 0.56f;
                 }
@@ -206,11 +206,11 @@ public class UI_Shop_BoxInfo_Get : MonoBehaviour {
             {
                 boxDropLevel = BoxDropLevel.VeryRare;
             }
-            else if (ratio < veryRareRatio + rateRatio)
+            else if (ratio < veryRareRatio + rareRatio)
             {
                 boxDropLevel = BoxDropLevel.Rare;
             }
-            else if (ratio < veryRareRatio + rateRatio + uncommonRatio)
+            else if (ratio < veryRareRatio + rareRatio + uncommonRatio)
             {
                 boxDropLevel = BoxDropLevel.Uncommon;
             }
