@@ -35,9 +35,9 @@ public class UI_Shop_BoxOpen : MonoBehaviour
     /// box.
     /// </summary>
     private Vector3 BoxRender1InitPos = Vector3.zero;
-    private Vector3 BoxRender1InitEaglur = Vector3.zero;
+    private Vector3 BoxRender1InitEuler = Vector3.zero;
     private Vector3 BoxRender2InitPos = new Vector3(0f, 0.618f, -0.476f);
-    private Vector3 BoxRender2InitEaglur = Vector3.zero;
+    private Vector3 BoxRender2InitEuler = Vector3.zero;
 
     private int boxID;
 
@@ -112,9 +112,9 @@ public class UI_Shop_BoxOpen : MonoBehaviour
     {
         gameObject.SetActiveRecursively(true);
         BoxRender1.transform.localPosition = BoxRender1InitPos;
-        BoxRender1.transform.localEulerAngles = BoxRender1InitEaglur;
+        BoxRender1.transform.localEulerAngles = BoxRender1InitEuler;
         BoxRender2.transform.localPosition = BoxRender2InitPos;
-        BoxRender2.transform.localEulerAngles = BoxRender2InitEaglur;
+        BoxRender2.transform.localEulerAngles = BoxRender2InitEuler;
         // Box ids 0 to 3 select a material. Any other id keeps whatever material the renderers
         // already had.
         switch (_BoxID)
