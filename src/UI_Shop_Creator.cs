@@ -23,7 +23,7 @@ public class UI_Shop_Creator : MonoBehaviour, UIBase
 
         lock (_lock)
         {
-            this.gameObject.active = true; ;
+            this.gameObject.active = true;
             if (MonoInstance<UI_Shop>.instance == null)
             {
                 int cnt = this.transform.childCount;
@@ -41,7 +41,7 @@ public class UI_Shop_Creator : MonoBehaviour, UIBase
                 {
                     // The returned object is not used here. The instance is expected to be set
                     // once the created UI initialises.
-                    GameObject go = creator.createUI(this.transform, "UIPrefab/" + prefabName);
+                    creator.createUI(this.transform, "UIPrefab/" + prefabName);
                 }
 
             }
