@@ -23,13 +23,12 @@ public class VipDailyBonusLoader {
     public static void LoadData()
     {
         string[] content = TxtReadUtil.ReadFromFileInResources(MyString.VipDailyBonusDir);
-        VipDailyBonusOriData t = new VipDailyBonusOriData();
         // Parses the rows of the loaded file into NUM records of type VipDailyBonusOriData,
         // starting at row 0.
-        object[] objs = ParseData.ParseObjects(t.GetType(), content, 0, NUM);
+        object[] objs = ParseData.ParseObjects(typeof(VipDailyBonusOriData), content, 0, NUM);
         for (int i = 0; i < objs.Length; i++)
         {
-            t = (VipDailyBonusOriData)objs[i];
+            VipDailyBonusOriData t = (VipDailyBonusOriData)objs[i];
             // Dictionary.Add throws on a duplicate ID. Calling LoadData a second time fails on the
             // first row because the collections are not cleared.
             datas.Add(t.ID, t);
@@ -68,7 +67,7 @@ public class VipDailyBonusLoader {
         int vipPoints = realtimeData.spend_gem;
         // Every 200 gold counts as one point, and integer division drops the remainder. For
         // example, 30 gems plus 450 gold gives 30 + 2 = 32 points.
-        vipPoints += (int)(realtimeData.spend_gold / 200);
+        vipPoints += realtimeData.spend_gold / 200;
         return vipPoints;
     }
     /// <summary>
@@ -192,7 +191,6 @@ public class VipDailyBonusLoader {
     /// </summary>
     public static string GetCurLevelDescribe(int curLevel)
     {
-        string curLevelStr = string.Empty;
         string pStr1 = string.Empty;
         string pStr2 = string.Empty;
         string pStr3 = string.Empty;
@@ -256,9 +254,8 @@ public class VipDailyBonusLoader {
 
         // The five lines are always joined, so lower levels end with empty lines. Level 0 returns
         // four newlines only.
-        curLevelStr = pStr1 + "\n" + pStr2 + "\n" + pStr3
+        return pStr1 + "\n" + pStr2 + "\n" + pStr3
                     + "\n" + pStr4 + "\n" + pStr5;
-        return curLevelStr;
     }
 
     /// <summary>
