@@ -171,20 +171,20 @@ public class VipDailyBonusLoader {
         // Both bounds are inclusive because Random.Range with ints excludes the max, so level 4
         // draws an index from 9 to 17. The three bands are 0-8, 9-17 and 18-26, which together
         // need at least 27 loaded IDs.
-        int tempValue_01 = Random.Range(minValue, maxValue + 1);
-        int tempValue_02 = Random.Range(minValue, maxValue + 1);
+        int firstIndex = Random.Range(minValue, maxValue + 1);
+        int secondIndex = Random.Range(minValue, maxValue + 1);
         // Re-rolls until the second index differs, so the two rewards come from different rows.
         // Each band holds nine indices, so the loop ends.
-        while (tempValue_01 == tempValue_02)
+        while (firstIndex == secondIndex)
         {
-            tempValue_02 = Random.Range(minValue, maxValue + 1);
+            secondIndex = Random.Range(minValue, maxValue + 1);
         }
         // Indexes by load order rather than by ID. This relies on listVipDailyBonusID keeping the
         // order of the file rows.
-        item_ids.Add(datas[listVipDailyBonusID[tempValue_01]].item1_id);
-        item_ids.Add(datas[listVipDailyBonusID[tempValue_02]].item1_id);
-        item_nums.Add(datas[listVipDailyBonusID[tempValue_01]].item1_num);
-        item_nums.Add(datas[listVipDailyBonusID[tempValue_02]].item1_num);
+        item_ids.Add(datas[listVipDailyBonusID[firstIndex]].item1_id);
+        item_ids.Add(datas[listVipDailyBonusID[secondIndex]].item1_id);
+        item_nums.Add(datas[listVipDailyBonusID[firstIndex]].item1_num);
+        item_nums.Add(datas[listVipDailyBonusID[secondIndex]].item1_num);
     }
     /// <summary>
     /// 获取当前描述
